@@ -422,33 +422,31 @@ public class pointcollide : MonoBehaviour
 
             }
 
-            // Dishes 12 to 15 also read and write "point11", so they share one saved step with
-            // dish 11. A value left there by one dish is what the next dish's chain checks first.
             // Dish 12 moves 1, 3, 5, 8, then the final target.
             if (PlayerPrefs.GetInt("selected") == 12)
             {
-                if (PlayerPrefs.GetInt("point11") == 1)
+                if (PlayerPrefs.GetInt("point12") == 1)
                 {
-                    PlayerPrefs.SetInt("point11", 3);
+                    PlayerPrefs.SetInt("point12", 3);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 3)
+                else if (PlayerPrefs.GetInt("point12") == 3)
                 {
-                    PlayerPrefs.SetInt("point11", 5);
+                    PlayerPrefs.SetInt("point12", 5);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 5)
+                else if (PlayerPrefs.GetInt("point12") == 5)
                 {
-                    PlayerPrefs.SetInt("point11", 8);
+                    PlayerPrefs.SetInt("point12", 8);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 8)
+                else if (PlayerPrefs.GetInt("point12") == 8)
                 {
                     foreach (GameObject az in FindObjectOfType<playerController>().points)
                     {
@@ -465,28 +463,28 @@ public class pointcollide : MonoBehaviour
             // Dish 13 moves 5, 3, 8, 1, then the final target.
             if (PlayerPrefs.GetInt("selected") == 13)
             {
-                if (PlayerPrefs.GetInt("point11") == 5)
+                if (PlayerPrefs.GetInt("point13") == 5)
                 {
-                    PlayerPrefs.SetInt("point11", 3);
+                    PlayerPrefs.SetInt("point13", 3);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 3)
+                else if (PlayerPrefs.GetInt("point13") == 3)
                 {
-                    PlayerPrefs.SetInt("point11", 8);
+                    PlayerPrefs.SetInt("point13", 8);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 8)
+                else if (PlayerPrefs.GetInt("point13") == 8)
                 {
-                    PlayerPrefs.SetInt("point11", 1);
+                    PlayerPrefs.SetInt("point13", 1);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 1)
+                else if (PlayerPrefs.GetInt("point13") == 1)
                 {
                     foreach (GameObject ax in FindObjectOfType<playerController>().points)
                     {
@@ -503,28 +501,28 @@ public class pointcollide : MonoBehaviour
             // Dish 14 moves 1, 3, 5, 7, then the final target.
             if (PlayerPrefs.GetInt("selected") == 14)
             {
-                if (PlayerPrefs.GetInt("point11") == 1)
+                if (PlayerPrefs.GetInt("point14") == 1)
                 {
-                    PlayerPrefs.SetInt("point11", 3);
+                    PlayerPrefs.SetInt("point14", 3);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 3)
+                else if (PlayerPrefs.GetInt("point14") == 3)
                 {
-                    PlayerPrefs.SetInt("point11", 5);
+                    PlayerPrefs.SetInt("point14", 5);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 5)
+                else if (PlayerPrefs.GetInt("point14") == 5)
                 {
-                    PlayerPrefs.SetInt("point11", 7);
+                    PlayerPrefs.SetInt("point14", 7);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 7)
+                else if (PlayerPrefs.GetInt("point14") == 7)
                 {
                     foreach (GameObject aw in FindObjectOfType<playerController>().points)
                     {
@@ -541,28 +539,28 @@ public class pointcollide : MonoBehaviour
             // Dish 15 moves 2, 4, 6, 8, then the final target.
             if (PlayerPrefs.GetInt("selected") == 15)
             {
-                if (PlayerPrefs.GetInt("point11") == 2)
+                if (PlayerPrefs.GetInt("point15") == 2)
                 {
-                    PlayerPrefs.SetInt("point11", 4);
+                    PlayerPrefs.SetInt("point15", 4);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 4)
+                else if (PlayerPrefs.GetInt("point15") == 4)
                 {
-                    PlayerPrefs.SetInt("point11", 6);
+                    PlayerPrefs.SetInt("point15", 6);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 6)
+                else if (PlayerPrefs.GetInt("point15") == 6)
                 {
-                    PlayerPrefs.SetInt("point11", 8);
+                    PlayerPrefs.SetInt("point15", 8);
                     PlayerPrefs.Save();
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().pointscreation();
                 }
-                else if (PlayerPrefs.GetInt("point11") == 8)
+                else if (PlayerPrefs.GetInt("point15") == 8)
                 {
                     foreach (GameObject at in FindObjectOfType<playerController>().points)
                     {

@@ -22,7 +22,7 @@ if (shown < 0)
     return;
 }
 Console.WriteLine($"order {order}: guide {game.points[shown].name} shown, marker on {marker.Target.name}, board \"{manager.boardtxt.text}\"");
-for (int step = 0; shown >= 0 && shown < 10 && step < 5; step++)
+for (int step = 0; shown < 10 && step < 5; step++)
 {
     scene.Enter(game.points[shown]);
     int entered = shown;

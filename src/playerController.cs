@@ -187,9 +187,8 @@ public class playerController : MonoBehaviour
 				player.transform.Translate (Vector3.forward * axisY * Time.deltaTime * 1f);
 				player.GetComponent<Animation> ().Play ("pickup_walk");
 			} 
-			// The range is open, so axisX of exactly 1 with axisY 0 produces no movement.
 			// Vector3.left times -axisX moves the player right by axisX.
-			if (axisX > 0 && axisX < 1 && axisY == 0) {
+			if (axisX > 0 && axisX <= 1 && axisY == 0) {
 				player.transform.Translate (Vector3.left * -axisX * Time.deltaTime * 1f);				
 				player.GetComponent<Animation> ().Play ("pickup_walk");
 			}
@@ -594,9 +593,8 @@ public class playerController : MonoBehaviour
     }
 
     /// <summary>
-    /// Every 0.2 s lights one random red_deal box and hides the others. It restarts itself with no
-    /// exit, so it keeps running after the menu card hides, and each call to xyz adds another
-    /// chain.
+    /// Every 0.2 s lights one random red_deal box and hides the others. It restarts itself while
+    /// the menu card is shown, so each chain ends once the menu card hides.
     /// </summary>
     IEnumerator reddealbox()
     {
@@ -607,7 +605,10 @@ public class playerController : MonoBehaviour
         // Random.Range with int arguments excludes the upper bound, so the index stays within
         // red_deal. An empty array would throw here.
         red_deal[Random.Range(0, red_deal.Length)].SetActive(true);        
-        StartCoroutine(reddealbox());
+        if (menucard.active)
+        {
+            StartCoroutine(reddealbox());
+        }
     }
 
 

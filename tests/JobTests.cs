@@ -45,6 +45,10 @@ public class JobTests : SceneTest
         game.pickup();
         Host.RunFrames(1);
         Assert.True(game.player.GetComponent<Animation>().IsPlaying("pickup_walk"));
+        game.axisX = 1;
+        game.axisY = 0;
+        Host.RunFrames(60);
+        Assert.Equal(1f, game.player.transform.position.x, 3);
     }
 
     [Fact]

@@ -45,10 +45,10 @@ public class pointcollide : MonoBehaviour
                     // xyz is called in every branch before or after the visibility changes. Its
                     // effect is not shown here, so keep it in each branch when editing.
                     FindObjectOfType<playerController>().xyz();
-                        foreach (GameObject zp in FindObjectOfType<playerController>().points)
+                        foreach (GameObject p in FindObjectOfType<playerController>().points)
                         {
                                
-                            zp.SetActive(false);
+                            p.SetActive(false);
                         }
                         // The board shows texts[1] once the final target is reached, so texts must
                         // hold at least two entries.
@@ -80,9 +80,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point2") == 8)
                 {
-                    foreach (GameObject cz in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        cz.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().xyz();
                     FindObjectOfType<playerController>().points[10].SetActive(true);
@@ -115,9 +115,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point3") == 9)
                 {
-                    foreach (GameObject ix in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        ix.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -148,9 +148,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point4") == 7)
                 {
-                    foreach (GameObject vc in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        vc.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -180,9 +180,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point5") == 1)
                 {
-                    foreach (GameObject tu in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        tu.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -219,9 +219,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point6") == 1)
                 {
-                    foreach (GameObject dv in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        dv.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -257,9 +257,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point7") == 8)
                 {
-                    foreach (GameObject yv in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        yv.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -295,9 +295,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point8") == 1)
                 {
-                    foreach (GameObject op in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        op.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -333,9 +333,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point9") == 7)
                 {
-                    foreach (GameObject ir in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        ir.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -371,9 +371,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point10") == 8)
                 {
-                    foreach (GameObject jr in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        jr.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -410,9 +410,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point11") == 1)
                 {
-                    foreach (GameObject vx in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        vx.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -448,9 +448,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point12") == 8)
                 {
-                    foreach (GameObject az in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        az.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -486,9 +486,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point13") == 1)
                 {
-                    foreach (GameObject ax in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        ax.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -524,9 +524,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point14") == 7)
                 {
-                    foreach (GameObject aw in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        aw.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -562,9 +562,9 @@ public class pointcollide : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("point15") == 8)
                 {
-                    foreach (GameObject at in FindObjectOfType<playerController>().points)
+                    foreach (GameObject p in FindObjectOfType<playerController>().points)
                     {
-                        at.SetActive(false);
+                        p.SetActive(false);
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
@@ -582,9 +582,9 @@ public class pointcollide : MonoBehaviour
         if (collision.gameObject.tag == "Player" && gameObject.tag == "making")
         {
             Debug.Log("makeup");
-            foreach (GameObject gj in FindObjectOfType<playerController>().points)
+            foreach (GameObject p in FindObjectOfType<playerController>().points)
             {
-                gj.SetActive(false);
+                p.SetActive(false);
             }
             FindObjectOfType<mainmanager>().scene2_true();
         }
@@ -693,81 +693,81 @@ public class pointcollide : MonoBehaviour
 
         if (collision.gameObject.tag == "Player" && gameObject.tag == "drop1")
         {
-            foreach (GameObject xc in FindObjectOfType<playerController>().dropBtns)
+            foreach (GameObject d in FindObjectOfType<playerController>().dropBtns)
             {
-                xc.SetActive(false);
+                d.SetActive(false);
             }
         }
 
         if (collision.gameObject.tag == "Player" && gameObject.tag == "drop2")
         {
-            foreach (GameObject cz in FindObjectOfType<playerController>().dropBtns)
+            foreach (GameObject d in FindObjectOfType<playerController>().dropBtns)
             {
-                cz.SetActive(false);
+                d.SetActive(false);
             }
         }
 
         if (collision.gameObject.tag == "Player" && gameObject.tag == "drop3")
         {
-            foreach (GameObject gx in FindObjectOfType<playerController>().dropBtns)
+            foreach (GameObject d in FindObjectOfType<playerController>().dropBtns)
             {
-                gx.SetActive(false);
+                d.SetActive(false);
             }
         }
 
         if (collision.gameObject.tag == "Player" && gameObject.tag == "drop4")
         {
-            foreach (GameObject nx in FindObjectOfType<playerController>().dropBtns)
+            foreach (GameObject d in FindObjectOfType<playerController>().dropBtns)
             {
-                nx.SetActive(false);
+                d.SetActive(false);
             }
         }
 
         if (collision.gameObject.tag == "Player" && gameObject.tag == "drop5")
         {
-            foreach (GameObject wx in FindObjectOfType<playerController>().dropBtns)
+            foreach (GameObject d in FindObjectOfType<playerController>().dropBtns)
             {
-                wx.SetActive(false);
+                d.SetActive(false);
             }
         }
 
         if (collision.gameObject.tag == "Player" && gameObject.tag == "drop6")
         {
-            foreach (GameObject zx in FindObjectOfType<playerController>().dropBtns)
+            foreach (GameObject d in FindObjectOfType<playerController>().dropBtns)
             {
-                zx.SetActive(false);
+                d.SetActive(false);
             }
         }
 
         if (collision.gameObject.tag == "Player" && gameObject.tag == "drop7")
         {
-            foreach (GameObject cpx in FindObjectOfType<playerController>().dropBtns)
+            foreach (GameObject d in FindObjectOfType<playerController>().dropBtns)
             {
-                cpx.SetActive(false);
+                d.SetActive(false);
             }
         }
 
         if (collision.gameObject.tag == "Player" && gameObject.tag == "drop8")
         {
-            foreach (GameObject ifx in FindObjectOfType<playerController>().dropBtns)
+            foreach (GameObject d in FindObjectOfType<playerController>().dropBtns)
             {
-                ifx.SetActive(false);
+                d.SetActive(false);
             }
         }
 
         if (collision.gameObject.tag == "Player" && gameObject.tag == "drop9")
         {
-            foreach (GameObject mx in FindObjectOfType<playerController>().dropBtns)
+            foreach (GameObject d in FindObjectOfType<playerController>().dropBtns)
             {
-                mx.SetActive(false);
+                d.SetActive(false);
             }
         }
 
         if (collision.gameObject.tag == "Player" && gameObject.tag == "drop10")
         {
-            foreach (GameObject nax in FindObjectOfType<playerController>().dropBtns)
+            foreach (GameObject d in FindObjectOfType<playerController>().dropBtns)
             {
-                nax.SetActive(false);
+                d.SetActive(false);
             }
         }
 

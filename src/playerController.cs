@@ -615,7 +615,7 @@ public class playerController : MonoBehaviour
     /// <summary>
     /// Shows the menu card for 2.5 s while the deal boxes flash.
     /// </summary>
-    IEnumerator startingcall(){
+    IEnumerator menucard_waiting(){
 
 
         menucard.SetActive(true);
@@ -624,8 +624,8 @@ public class playerController : MonoBehaviour
         menucard.SetActive(false);
     }
 
-    public void xyz(){
-        StartCoroutine(startingcall());
+    public void menucard_showing(){
+        StartCoroutine(menucard_waiting());
     }
 
 

@@ -42,9 +42,9 @@ public class pointcollide : MonoBehaviour
                     // deactivates that entry too.
                     if (PlayerPrefs.GetInt("point") == 7)
                     {
-                    // xyz is called in every branch before or after the visibility changes. Its
-                    // effect is not shown here, so keep it in each branch when editing.
-                    FindObjectOfType<playerController>().xyz();
+                    // menucard_showing is called in every branch before or after the visibility
+                    // changes, so keep it in each branch when editing.
+                    FindObjectOfType<playerController>().menucard_showing();
                         foreach (GameObject p in FindObjectOfType<playerController>().points)
                         {
                                
@@ -73,7 +73,7 @@ public class pointcollide : MonoBehaviour
                     // flushes the value to storage, so progress survives a restart.
                     PlayerPrefs.SetInt("point2", 8);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     // Routes that are not yet finished call pointscreation instead of showing
                     // points[10]. This rebuilds the points for the step that was just saved.
                     FindObjectOfType<playerController>().pointscreation();
@@ -84,7 +84,7 @@ public class pointcollide : MonoBehaviour
                     {
                         p.SetActive(false);
                     }
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
@@ -103,14 +103,14 @@ public class pointcollide : MonoBehaviour
                     // updating the matching else-if too.
                     PlayerPrefs.SetInt("point3", 5);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point3") == 5)
                 {
                     PlayerPrefs.SetInt("point3", 9);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point3") == 9)
@@ -121,7 +121,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -136,14 +136,14 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point4", 5);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point4") == 5)
                 {
                     PlayerPrefs.SetInt("point4", 7);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point4") == 7)
@@ -154,7 +154,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -168,14 +168,14 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point5", 4);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point5") == 4)
                 {
                     PlayerPrefs.SetInt("point5", 1);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point5") == 1)
@@ -186,7 +186,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -200,21 +200,21 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point6", 2);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point6") == 2)
                 {
                     PlayerPrefs.SetInt("point6", 7);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point6") == 7)
                 {
                     PlayerPrefs.SetInt("point6", 1);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point6") == 1)
@@ -225,7 +225,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -238,21 +238,21 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point7", 3);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point7") == 3)
                 {
                     PlayerPrefs.SetInt("point7", 5);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point7") == 5)
                 {
                     PlayerPrefs.SetInt("point7", 8);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point7") == 8)
@@ -263,7 +263,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -276,21 +276,21 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point8", 8);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point8") == 8)
                 {
                     PlayerPrefs.SetInt("point8", 3);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point8") == 3)
                 {
                     PlayerPrefs.SetInt("point8", 1);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point8") == 1)
@@ -301,7 +301,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -314,21 +314,21 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point9", 3);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point9") == 3)
                 {
                     PlayerPrefs.SetInt("point9", 5);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point9") == 5)
                 {
                     PlayerPrefs.SetInt("point9", 7);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point9") == 7)
@@ -339,7 +339,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -352,21 +352,21 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point10", 4);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point10") == 4)
                 {
                     PlayerPrefs.SetInt("point10", 6);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point10") == 6)
                 {
                     PlayerPrefs.SetInt("point10", 8);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point10") == 8)
@@ -377,7 +377,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -391,21 +391,21 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point11", 2);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point11") == 2)
                 {
                     PlayerPrefs.SetInt("point11", 7);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point11") == 7)
                 {
                     PlayerPrefs.SetInt("point11", 1);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point11") == 1)
@@ -416,7 +416,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -429,21 +429,21 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point12", 3);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point12") == 3)
                 {
                     PlayerPrefs.SetInt("point12", 5);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point12") == 5)
                 {
                     PlayerPrefs.SetInt("point12", 8);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point12") == 8)
@@ -454,7 +454,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -467,21 +467,21 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point13", 3);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point13") == 3)
                 {
                     PlayerPrefs.SetInt("point13", 8);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point13") == 8)
                 {
                     PlayerPrefs.SetInt("point13", 1);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point13") == 1)
@@ -492,7 +492,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -505,21 +505,21 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point14", 3);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point14") == 3)
                 {
                     PlayerPrefs.SetInt("point14", 5);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point14") == 5)
                 {
                     PlayerPrefs.SetInt("point14", 7);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point14") == 7)
@@ -530,7 +530,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 
@@ -543,21 +543,21 @@ public class pointcollide : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("point15", 4);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point15") == 4)
                 {
                     PlayerPrefs.SetInt("point15", 6);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point15") == 6)
                 {
                     PlayerPrefs.SetInt("point15", 8);
                     PlayerPrefs.Save();
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<playerController>().pointscreation();
                 }
                 else if (PlayerPrefs.GetInt("point15") == 8)
@@ -568,7 +568,7 @@ public class pointcollide : MonoBehaviour
                     }
                     FindObjectOfType<playerController>().points[10].SetActive(true);
                     FindObjectOfType<LookAtTargetController>().Target = FindObjectOfType<playerController>().points[10].transform;
-                    FindObjectOfType<playerController>().xyz();
+                    FindObjectOfType<playerController>().menucard_showing();
                     FindObjectOfType<mainmanager>().boardtxt.text = FindObjectOfType<mainmanager>().texts[1].ToString();
                 }
 

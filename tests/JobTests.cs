@@ -68,7 +68,7 @@ public class JobTests : SceneTest
     {
         Play(1);
 
-        game.xyz();
+        game.menucard_showing();
         Host.RunFrames(12);
         Assert.True(game.menucard.activeSelf);
         Assert.Single(Shown(game.red_deal));

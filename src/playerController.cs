@@ -114,7 +114,7 @@ public class playerController : MonoBehaviour
     /// </summary>
     void PlayerMovement(){
 		//PICKUP NORMAL MOVEMENT
-		if (!Tray.gameObject.active) {
+		if (!Tray.active) {
 
 			// walking in forward offset
 			if (axisY > 0 && axisX == 0) {				
@@ -175,7 +175,7 @@ public class playerController : MonoBehaviour
 			}
 
 			//PICKUP WALKING MOVEMENT
-		} else if (Tray.gameObject.active) {	
+		} else if (Tray.active) {	
 			// While carrying, both axes add to forward speed. For x=0.8, y=0.6 the player moves
 			// 1.4 units per second.
 			if (axisX > 0 && axisY > 0) {
